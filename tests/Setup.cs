@@ -1,0 +1,4 @@
+using Xunit;
+
+// The scripts share static state, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
