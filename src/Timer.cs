@@ -54,9 +54,7 @@ public class Timer : MonoBehaviour
             time -= Time.deltaTime;
             
             string minutes = Mathf.Floor(time/60).ToString("00");
-            // The seconds are not floored before formatting, so 59.6 seconds rounds to "60". For
-            // example, 119.6 seconds shows as "01:60".
-            string seconds = (time%60).ToString("00");
+            string seconds = Mathf.Floor(time%60).ToString("00");
        
             timerText.text = minutes + ":" + seconds;
         }

@@ -334,9 +334,7 @@ public class baseControl : MonoBehaviour
             piring = false;
         }
 
-        // Unlike the other branches, this one does not check Timer.isPause, so rice can be added
-        // while the game is paused.
-        if(this.gameObject.name == "base_nasi" && Gameplay.cuttingboardS1 == "bolehtarotopping" && nasi)
+        if(this.gameObject.name == "base_nasi" && Gameplay.cuttingboardS1 == "bolehtarotopping" && nasi && !Timer.isPause)
         {
             nasiObj.SetActive(true);
             Gameplay.selectedSlot = "nasiudahada";

@@ -99,8 +99,8 @@ public class orderanHard : MonoBehaviour {
                 CustomerObj1.SetActive(true); 
                 customerIN = false;
                 // With integer arguments, Random.Range excludes the maximum, so this returns 0 to
-                // 11.
-                number = Random.Range(0,12);
+                // 12.
+                number = Random.Range(0,13);
                 // The previous order's objects are hidden first, so only the new order's
                 // ingredients show.
                 plateObj1.SetActive(false);
@@ -119,7 +119,7 @@ public class orderanHard : MonoBehaviour {
                 customerDatang++;
                 CustomerObj2.SetActive(true);
                 customerIN = false;
-                number = Random.Range(0,12);
+                number = Random.Range(0,13);
                 plateObj1.SetActive(false);
                 nasiObj1.SetActive(false);
                 kerupukObj1.SetActive(false);

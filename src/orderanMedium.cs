@@ -57,7 +57,7 @@ public class orderanMedium : MonoBehaviour
 
     /// <summary>
     /// Even counts show CustomerObj1 and odd counts show CustomerObj2, so the two sprites
-    /// alternate. Random.Range with int arguments excludes the maximum, so number falls in 0 to 11.
+    /// alternate. Random.Range with int arguments excludes the maximum, so number falls in 0 to 12.
     /// </summary>
     void checkForCustomer(){
         if (customerIN){
@@ -65,7 +65,7 @@ public class orderanMedium : MonoBehaviour
                 customerDatang++;
                 CustomerObj1.SetActive(true);
                 customerIN = false;
-                number = Random.Range(0,12);
+                number = Random.Range(0,13);
                 plateObj1.SetActive(false); nasiObj1.SetActive(false); kerupukObj1.SetActive(false);
                 bawangObj1.SetActive(false); telurObj1.SetActive(false); tempeObj1.SetActive(false);
                 timunObj1.SetActive(false); ayamObj1.SetActive(false);
@@ -76,7 +76,7 @@ public class orderanMedium : MonoBehaviour
                 customerDatang++;
                 CustomerObj2.SetActive(true);
                 customerIN = false;
-                number = Random.Range(0,12);
+                number = Random.Range(0,13);
                 plateObj1.SetActive(false); nasiObj1.SetActive(false); kerupukObj1.SetActive(false);
                 bawangObj1.SetActive(false); telurObj1.SetActive(false); tempeObj1.SetActive(false);
                 timunObj1.SetActive(false); ayamObj1.SetActive(false);

@@ -33,7 +33,7 @@ public class timerHard : MonoBehaviour
             gameOverCanvas.gameObject.SetActive(true);
             isPause = true;
             gameClear = true;
-            jumlahcustomerr.text = order.jumlahCustomer.ToString();
+            jumlahcustomerr.text = orderanHard.jumlahCustomer.ToString();
         }
     }
 
@@ -45,7 +45,7 @@ public class timerHard : MonoBehaviour
         if (time >= 0 && !isPause){
         time -= Time.deltaTime;
         string minute = Mathf.Floor(time/60).ToString("00");
-        string seconds = (time%60).ToString("00");
+        string seconds = Mathf.Floor(time%60).ToString("00");
         timerText.text = minute + ":" + seconds;}
     }
 

@@ -93,6 +93,23 @@ public class StageTests : GameTest
     }
 
     [Theory]
+    [InlineData("easy")]
+    [InlineData("medium")]
+    [InlineData("hard")]
+    public void EveryOrderShownCanBeServed(string stage)
+    {
+        Program.Load(stage);
+        HashSet<string> orders = new HashSet<string>();
+        for (int serve = 0; serve < 300 && orders.Count < 13; serve++)
+        {
+            Customer();
+            orders.Add(string.Join("+", Order()));
+            Serve();
+        }
+        Assert.Equal(13, orders.Count);
+    }
+
+    [Theory]
     [InlineData("easy", "scorekemaren")]
     [InlineData("medium", "scorekemarenMedium")]
     [InlineData("hard", "scorekemarenHard")]
@@ -100,6 +117,7 @@ public class StageTests : GameTest
     {
         PlayerPrefs.SetInt(best, 150);
         Program.Load(stage);
+        Assert.Equal("02:59", TextOf("timerText"));
         Do("wait 1.5");
         Assert.Equal("02:58", TextOf("timerText"));
 
@@ -108,6 +126,8 @@ public class StageTests : GameTest
         Assert.True(Shown("pauseMenu"));
         float patience = Engine.Find("patience bar").GetComponent<Image>().fillAmount;
         Do("wait 5");
+        Do("click base_nasi");
+        Assert.False(Shown("nasiObj"));
         Do("click bin_sampah");
         Assert.Equal("02:58", TextOf("timerText"));
         Assert.Equal(patience, Engine.Find("patience bar").GetComponent<Image>().fillAmount);
