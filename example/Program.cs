@@ -147,7 +147,7 @@ public static class Program
             foreach (Component c in o.components)
             {
                 MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes);
-                if (m != null && c is MonoBehaviour)
+                if (m != null)
                 {
                     m.Invoke(c, null);
                     return true;
