@@ -34,6 +34,11 @@ public class StageTests : GameTest
         return int.Parse(TextOf("gameScoreText"));
     }
 
+    static float Patience()
+    {
+        return Engine.Find("patience bar").GetComponent<Image>().fillAmount;
+    }
+
     static void Serve()
     {
         string customer = Customer();
@@ -89,7 +94,7 @@ public class StageTests : GameTest
         Do("wait 24.5");
         Assert.Equal(customer, Customer());
         Assert.Equal(before + 100, Score());
-        Assert.True(Engine.Find("patience bar").GetComponent<Image>().fillAmount > 0.9f);
+        Assert.True(Patience() > 0.9f);
     }
 
     [Theory]
@@ -124,13 +129,13 @@ public class StageTests : GameTest
         Do("click base_piring");
         Do("press pauseGame");
         Assert.True(Shown("pauseMenu"));
-        float patience = Engine.Find("patience bar").GetComponent<Image>().fillAmount;
+        float patience = Patience();
         Do("wait 5");
         Do("click base_nasi");
         Assert.False(Shown("nasiObj"));
         Do("click bin_sampah");
         Assert.Equal("02:58", TextOf("timerText"));
-        Assert.Equal(patience, Engine.Find("patience bar").GetComponent<Image>().fillAmount);
+        Assert.Equal(patience, Patience());
         Assert.True(Shown("plateObj"));
         Do("press resumeGame");
         Assert.False(Shown("pauseMenu"));
